@@ -1,0 +1,44 @@
+using System.Web.Mvc;
+using System.Collections.Generic;
+using ZalroVia.Org.Models;
+using ZalroVia.Org.Services;
+using Oxite.ViewModels;
+
+namespace ZalroVia.Org.Controllers
+{
+    public class OrganizationController : Controller
+    {
+        private readonly IOrganizationService OrgService;
+
+        public OrganizationController(IOrganizationService orgService)
+        {
+            OrgService = orgService;
+        }
+
+        /// <summary>
+        /// Default action of the AdminOrganization route, so "Admin/Organization" with no action or
+        /// id lands here. The id defaults to an empty string and does not affect the result.
+        /// </summary>
+        public OxiteViewModelItem<IEnumerable<Organization>> Manage(string id)
+        {
+            return new OxiteViewModelItem<IEnumerable<Organization>>(OrgService.GetOrganizations());
+        }
+
+        public ActionResult Item(int id)
+        {
+            // Passes the id straight to the service. The partial view gets whatever the repository
+            // returns for that id.
+            var ac = OrgService.GetOrganization(id);
+            return PartialView(ac);
+        }
+
+        [HttpPost]
+        public ActionResult Item(int id, bool isJson)
+        {
+            if (isJson)
+                return Json("");
+            else
+                return View();
+        }
+    }
+}

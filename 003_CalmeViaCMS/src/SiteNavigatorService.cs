@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using Oxite.Validation;
+using System.Web.Mvc;
+using System.Web.Routing;
+using CalmeVia.CMS.Repositories;
+using CalmeVia.CMS.Models;
+using CalmeVia.CMS.Extensions;
+
+namespace CalmeVia.CMS
+{
+    /// <summary>
+    /// Wraps one site map provider per navigation family name; instances are cached in the static
+    /// Items dictionary and shared across all requests.
+    /// </summary>
+    public class SiteNavigatorService : ISiteNavigatorService
+    {
+
+        private static SiteNavigatorService _Default;
+        private System.Web.SiteMapProvider provider;
+        private String _Name = "";
+
+        /// <summary>
+        /// An empty or null name falls back to the default site map provider and takes its name, so
+        /// Default and Create with that provider's name share one entry.
+        /// </summary>
+        private SiteNavigatorService(string navFamliyName)
+        {
+            if (String.IsNullOrEmpty(navFamliyName))
+            {
+                provider = System.Web.SiteMap.Provider;
+                _Name = provider.Name;
+            }
+            else
+            {
+                _Name = navFamliyName;
+                provider = System.Web.SiteMap.Providers[navFamliyName];
+            }
+            // Registers this instance under its name, so a second construction with the same name
+            // throws on the duplicate key; Create checks Items first to avoid that.
+            items.Add(_Name, this);
+
+        }
+
+        static Dictionary<string, SiteNavigatorService> items = new Dictionary<string, SiteNavigatorService> ();
+        static public Dictionary<string, SiteNavigatorService> Items
+        {
+            get
+            {
+                if (items == null)
+                {
+                    items = new Dictionary<string, SiteNavigatorService>();
+                }
+                return items;
+            }
+        }
+
+        protected static SiteNavigatorService Default
+        {
+            get
+            {
+                if (_Default == null)
+                {
+                    _Default = new SiteNavigatorService(null);
+                }
+                return _Default;
+            }
+        }
+
+        static public SiteNavigatorService Current
+        {
+            get
+            {
+                // Only the instance is kept in session; when none was set, every visitor falls
+                // back to the shared default provider.
+                SiteNavigatorService m = HttpContext.Current.Session["CalmeVia.SiteNavigator.Current"] as SiteNavigatorService;
+                if (m == null)
+                {
+                    m = Default;
+                }
+                return m;
+            }
+            set
+            {
+                HttpContext.Current.Session["CalmeVia.SiteNavigator.Current"] = value;
+            }
+
+        }
+
+        static public SiteNavigatorService Create(string navFamilyName)
+        {
+            SiteNavigatorService m = Items.ContainsKey(navFamilyName) ? Items[navFamilyName] : null;
+            if (m == null)
+            {
+                m = new SiteNavigatorService(navFamilyName);
+            }
+            return m;
+        }
+
+
+        public string Name { get { return _Name; } }
+
+        /// <summary>
+        /// A missing key is replaced with a new GUID, so the caller's input object is changed and
+        /// each keyless node gets a unique key.
+        /// </summary>
+        public System.Web.SiteMapNode NewNode(MvcSiteMapNodeInput input)
+        {
+            if (String.IsNullOrEmpty(input.Key)) {
+                input.Key = Guid.NewGuid().ToString();
+            }
+            MvcSiteMapNode node = new MvcSiteMapNode(provider, input.Key, null);
+            node.FromInput(input);
+            return node;
+        }
+
+        /// <summary>
+        /// Saves only after the provider accepts the node; the cast throws if the provider does not
+        /// implement IMvcSiteMapProvider.
+        /// </summary>
+        public bool AddNode(System.Web.SiteMapNode node, string parentKey)
+        {
+            if (((IMvcSiteMapProvider)provider).AddNode(node, parentKey)) {
+                return Save();
+            }
+            return false;
+        }
+
+        public System.Web.SiteMapNode FindNode(string key)
+        {
+            return provider.FindSiteMapNodeFromKey(key);
+        }
+
+        public System.Web.SiteMapNode GetNode(string rawUrl)
+        {
+            return provider.FindSiteMapNode(rawUrl);
+        }
+
+        /// <summary>
+        /// Unlike AddNode, removal and move do not call Save, so the change persists only when Save
+        /// is called afterwards.
+        /// </summary>
+        public bool RemoveNode(string key)
+        {
+            if (provider is IMvcSiteMapProvider) {
+                return ((IMvcSiteMapProvider)provider).RemoveNode(key);
+            }
+            return false;
+        }
+
+        public bool Move(string sourceKey, string targetKey, NodeMovePosition position)
+        {
+            if (provider is IMvcSiteMapProvider)
+            {
+                return ((IMvcSiteMapProvider)provider).Move(sourceKey, targetKey, position);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Returns true even when the provider cannot save, so callers cannot tell a saved tree
+        /// from an unsaved one.
+        /// </summary>
+        public bool Save()
+        {
+            if (provider is IMvcSiteMapProvider)
+            {
+                ((IMvcSiteMapProvider)provider).Save();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Returns null when no node has this key, otherwise an error stating that a node with this
+        /// key already exists.
+        /// </summary>
+        public ValidationError ValidateKey(string key)
+        {
+            if (provider.FindSiteMapNodeFromKey(key) != null)
+            {
+                return new ValidationError("key", key, string.Format("已存在KEY值为“{0}”的节点！", (object)key));
+            }
+            return null;
+        }
+
+        public ValidationError ValidateUrl(string url)
+        {
+            return new ValidationError("url", url, "已存在值！");
+        }
+
+
+        public MvcSiteMapNode RootNode
+        {
+            get
+            {
+                // Null when the provider's root is a plain SiteMapNode rather than an
+                // MvcSiteMapNode.
+                return provider.RootNode as MvcSiteMapNode;
+            }
+        }
+    }
+}
