@@ -205,3 +205,11 @@ CREATE TABLE [oxite_User] (
     PRIMARY KEY ([UserID])
 );
 
+CREATE TABLE [OrgOrganizations] (
+    [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+    [ParentId] INTEGER NOT NULL,
+    [Name] TEXT NOT NULL,
+    [FullName] TEXT,
+    [Description] TEXT,
+    [Status] TEXT
+);

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Oxite.OxiteApplication" Language="C#" %>

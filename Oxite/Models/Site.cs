@@ -1,0 +1,9 @@
+using System;
+
+namespace Oxite.Models
+{
+    public class Site
+    {
+        public Guid ID { get; set; }
+    }
+}

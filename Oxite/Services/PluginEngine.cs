@@ -1,0 +1,10 @@
+namespace Oxite.Services
+{
+    public interface IPluginEngine
+    {
+    }
+
+    public class PluginEngine : IPluginEngine
+    {
+    }
+}
