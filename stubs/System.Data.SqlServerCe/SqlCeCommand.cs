@@ -123,6 +123,7 @@ namespace System.Data.SqlServerCe
         public override Type GetFieldType(int ordinal) { return reader.GetFieldType(ordinal); }
         public override bool IsDBNull(int ordinal) { return reader.IsDBNull(ordinal); }
         public override object GetValue(int ordinal) { return reader.GetValue(ordinal); }
+        public override DataTable GetSchemaTable() { return reader.GetSchemaTable(); }
 
         public override int GetValues(object[] values)
         {

@@ -9,7 +9,6 @@ using CalmeVia.CMS.Models;
 using CalmeVia.CMS.Extensions;
 using Oxite.Infrastructure;
 using Oxite.Validation;
-using Telerik.Web.Mvc;
 
 namespace CalmeVia.CMS.Controllers {
 	public class SiteNavigatorController : AsyncController {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using CalmeVia.CMS.Models;
-using Microsoft.Practices.Unity;
+using Unity;
 using Oxite.Infrastructure;
 using Oxite.Models;
 using Oxite.Results;

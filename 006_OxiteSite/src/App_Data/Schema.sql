@@ -1,207 +1,207 @@
 -- SQLite schema of the site's database (App_Data/Oxite.sdf), read by the SQL Server stand-in.
--- Guid keys are stored as text.
+-- Column types carry SQL Server's names, which Mono.Data.Sqlite maps to .NET types; Guid keys are stored as text.
 
 CREATE TABLE [HRResumes] (
-    [Id] TEXT NOT NULL,
-    [UserId] TEXT NOT NULL,
-    [Name] TEXT NOT NULL,
-    [Sex] INTEGER NOT NULL,
-    [Height] NUMERIC NOT NULL,
-    [Weight] NUMERIC NOT NULL,
-    [BloodType] TEXT NOT NULL,
+    [Id] UNIQUEIDENTIFIER NOT NULL,
+    [UserId] UNIQUEIDENTIFIER NOT NULL,
+    [Name] NVARCHAR NOT NULL,
+    [Sex] BIT NOT NULL,
+    [Height] DECIMAL NOT NULL,
+    [Weight] DECIMAL NOT NULL,
+    [BloodType] NVARCHAR NOT NULL,
     [BirthDate] DATETIME NOT NULL,
-    [Marriage] TEXT NOT NULL,
-    [Nation] TEXT NOT NULL,
-    [Polity] TEXT NOT NULL,
-    [BirthPlace] TEXT NOT NULL,
-    [IDCard] TEXT NOT NULL,
-    [DriverNo] TEXT NOT NULL,
-    [Education] TEXT,
-    [GraduateSchool] TEXT,
-    [Profession] TEXT,
-    [Title] TEXT NOT NULL,
-    [ForeignLanguage] TEXT NOT NULL,
-    [Computer] TEXT NOT NULL,
-    [CurrentAddress] TEXT,
-    [HomeAddress] TEXT NOT NULL,
-    [ArchivesAddress] TEXT NOT NULL,
-    [Telephone] TEXT,
-    [MobilePhone] TEXT NOT NULL,
-    [HomePhone] TEXT NOT NULL,
-    [EMail] TEXT NOT NULL,
-    [QQ] TEXT,
-    [AvailableDate] TEXT,
-    [Educationthrough] TEXT NOT NULL,
-    [Trainingthrough] TEXT NOT NULL,
-    [Workthrough] TEXT NOT NULL,
-    [Photo] BLOB,
+    [Marriage] NVARCHAR NOT NULL,
+    [Nation] NVARCHAR NOT NULL,
+    [Polity] NVARCHAR NOT NULL,
+    [BirthPlace] NVARCHAR NOT NULL,
+    [IDCard] NVARCHAR NOT NULL,
+    [DriverNo] NVARCHAR NOT NULL,
+    [Education] NVARCHAR,
+    [GraduateSchool] NVARCHAR,
+    [Profession] NVARCHAR,
+    [Title] NVARCHAR NOT NULL,
+    [ForeignLanguage] NVARCHAR NOT NULL,
+    [Computer] NVARCHAR NOT NULL,
+    [CurrentAddress] NVARCHAR,
+    [HomeAddress] NVARCHAR NOT NULL,
+    [ArchivesAddress] NVARCHAR NOT NULL,
+    [Telephone] NVARCHAR,
+    [MobilePhone] NVARCHAR NOT NULL,
+    [HomePhone] NVARCHAR NOT NULL,
+    [EMail] NVARCHAR NOT NULL,
+    [QQ] NVARCHAR,
+    [AvailableDate] NVARCHAR,
+    [Educationthrough] NTEXT NOT NULL,
+    [Trainingthrough] NTEXT NOT NULL,
+    [Workthrough] NTEXT NOT NULL,
+    [Photo] IMAGE,
     [ModifyDate] DATETIME,
-    [Describe] TEXT,
-    [Workinglife] TEXT,
-    [Salary] TEXT,
-    [Workkind] TEXT,
-    [Vocation] TEXT,
-    [Workplace] TEXT,
-    [WantSalary] TEXT,
-    [WantFunction] TEXT,
+    [Describe] NTEXT,
+    [Workinglife] NVARCHAR,
+    [Salary] NVARCHAR,
+    [Workkind] NVARCHAR,
+    [Vocation] NVARCHAR,
+    [Workplace] NVARCHAR,
+    [WantSalary] NVARCHAR,
+    [WantFunction] NVARCHAR,
     PRIMARY KEY ([Id])
 );
 
 CREATE TABLE [oxite_Plugin] (
-    [SiteID] TEXT NOT NULL,
-    [PluginID] TEXT NOT NULL,
-    [PluginName] TEXT NOT NULL,
-    [PluginCategory] TEXT NOT NULL,
-    [Enabled] INTEGER NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [PluginID] UNIQUEIDENTIFIER NOT NULL,
+    [PluginName] NVARCHAR NOT NULL,
+    [PluginCategory] NVARCHAR NOT NULL,
+    [Enabled] BIT NOT NULL,
     PRIMARY KEY ([SiteID], [PluginID])
 );
 
 CREATE TABLE [oxite_Comment] (
-    [PostID] TEXT NOT NULL,
-    [CommentID] TEXT NOT NULL,
-    [CreatorUserID] TEXT NOT NULL,
-    [LanguageID] TEXT NOT NULL,
-    [CreatorIP] INTEGER NOT NULL,
-    [UserAgent] TEXT NOT NULL,
-    [Body] TEXT NOT NULL,
-    [State] INTEGER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
+    [CommentID] UNIQUEIDENTIFIER NOT NULL,
+    [CreatorUserID] UNIQUEIDENTIFIER NOT NULL,
+    [LanguageID] UNIQUEIDENTIFIER NOT NULL,
+    [CreatorIP] BIGINT NOT NULL,
+    [UserAgent] NVARCHAR NOT NULL,
+    [Body] NVARCHAR NOT NULL,
+    [State] TINYINT NOT NULL,
     [CreatedDate] DATETIME NOT NULL,
     [ModifiedDate] DATETIME NOT NULL,
     PRIMARY KEY ([CommentID])
 );
 
 CREATE TABLE [oxite_UserLanguage] (
-    [UserID] TEXT NOT NULL,
-    [LanguageID] TEXT NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
+    [LanguageID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([UserID], [LanguageID])
 );
 
 CREATE TABLE [oxite_Site] (
-    [SiteID] TEXT NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([SiteID])
 );
 
 CREATE TABLE [oxite_Language] (
-    [LanguageID] TEXT NOT NULL,
+    [LanguageID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([LanguageID])
 );
 
 CREATE TABLE [oxite_PluginSetting] (
-    [SiteID] TEXT NOT NULL,
-    [PluginID] TEXT NOT NULL,
-    [Name] TEXT NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [PluginID] UNIQUEIDENTIFIER NOT NULL,
+    [Name] NVARCHAR NOT NULL,
     PRIMARY KEY ([SiteID], [PluginID], [Name])
 );
 
 CREATE TABLE [oxite_PostAreaRelationship] (
-    [AreaID] TEXT NOT NULL,
-    [PostID] TEXT NOT NULL,
+    [AreaID] UNIQUEIDENTIFIER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([AreaID], [PostID])
 );
 
 CREATE TABLE [oxite_PostTagRelationship] (
-    [PostID] TEXT NOT NULL,
-    [TagID] TEXT NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
+    [TagID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([PostID], [TagID])
 );
 
 CREATE TABLE [oxite_Trackback] (
-    [TrackbackID] TEXT NOT NULL,
-    [PostID] TEXT NOT NULL,
+    [TrackbackID] UNIQUEIDENTIFIER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([TrackbackID])
 );
 
 CREATE TABLE [oxite_CommentAnonymous] (
-    [CommentID] TEXT NOT NULL,
+    [CommentID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([CommentID])
 );
 
 CREATE TABLE [oxite_SubscriptionAnonymous] (
-    [SubscriptionID] TEXT NOT NULL,
+    [SubscriptionID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([SubscriptionID])
 );
 
 CREATE TABLE [oxite_UserRoleRelationship] (
-    [UserID] TEXT NOT NULL,
-    [RoleID] TEXT NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
+    [RoleID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([UserID], [RoleID])
 );
 
 CREATE TABLE [oxite_UserFileResourceRelationship] (
-    [UserID] TEXT NOT NULL,
-    [FileResourceID] TEXT NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
+    [FileResourceID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([UserID], [FileResourceID])
 );
 
 CREATE TABLE [oxite_FileResource] (
-    [FileResourceID] TEXT NOT NULL,
-    [CreatorUserID] TEXT NOT NULL,
+    [FileResourceID] UNIQUEIDENTIFIER NOT NULL,
+    [CreatorUserID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([FileResourceID])
 );
 
 CREATE TABLE [oxite_Subscription] (
-    [SubscriptionID] TEXT NOT NULL,
-    [PostID] TEXT NOT NULL,
-    [UserID] TEXT NOT NULL,
+    [SubscriptionID] UNIQUEIDENTIFIER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([SubscriptionID])
 );
 
 CREATE TABLE [oxite_Tag] (
-    [ParentTagID] TEXT NOT NULL,
-    [TagID] TEXT NOT NULL,
-    [TagName] TEXT NOT NULL,
+    [ParentTagID] UNIQUEIDENTIFIER NOT NULL,
+    [TagID] UNIQUEIDENTIFIER NOT NULL,
+    [TagName] NVARCHAR NOT NULL,
     [CreatedDate] DATETIME NOT NULL,
     PRIMARY KEY ([TagID])
 );
 
 CREATE TABLE [oxite_Post] (
-    [PostID] TEXT NOT NULL,
-    [CreatorUserID] TEXT NOT NULL,
-    [Title] TEXT NOT NULL,
-    [Body] TEXT NOT NULL,
-    [BodyShort] TEXT NOT NULL,
-    [State] INTEGER NOT NULL,
-    [Slug] TEXT NOT NULL,
-    [CommentingDisabled] INTEGER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
+    [CreatorUserID] UNIQUEIDENTIFIER NOT NULL,
+    [Title] NVARCHAR NOT NULL,
+    [Body] NVARCHAR NOT NULL,
+    [BodyShort] NVARCHAR NOT NULL,
+    [State] TINYINT NOT NULL,
+    [Slug] NVARCHAR NOT NULL,
+    [CommentingDisabled] BIT NOT NULL,
     [CreatedDate] DATETIME NOT NULL,
     [ModifiedDate] DATETIME NOT NULL,
     [PublishedDate] DATETIME NOT NULL,
-    [SearchBody] TEXT NOT NULL,
+    [SearchBody] NVARCHAR NOT NULL,
     PRIMARY KEY ([PostID])
 );
 
 CREATE TABLE [oxite_PostRelationship] (
-    [SiteID] TEXT NOT NULL,
-    [ParentPostID] TEXT NOT NULL,
-    [PostID] TEXT NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [ParentPostID] UNIQUEIDENTIFIER NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
     PRIMARY KEY ([SiteID], [ParentPostID], [PostID])
 );
 
 CREATE TABLE [oxite_TrackbackOutbound] (
-    [TrackbackOutboundID] TEXT NOT NULL,
-    [TargetUrl] TEXT NOT NULL,
-    [PostID] TEXT NOT NULL,
-    [PostTitle] TEXT NOT NULL,
-    [PostAreaTitle] TEXT NOT NULL,
-    [PostBody] TEXT NOT NULL,
-    [PostUrl] TEXT NOT NULL,
-    [IsSending] INTEGER NOT NULL,
-    [RemainingRetryCount] INTEGER NOT NULL,
+    [TrackbackOutboundID] UNIQUEIDENTIFIER NOT NULL,
+    [TargetUrl] VARCHAR NOT NULL,
+    [PostID] UNIQUEIDENTIFIER NOT NULL,
+    [PostTitle] NVARCHAR NOT NULL,
+    [PostAreaTitle] NVARCHAR NOT NULL,
+    [PostBody] NVARCHAR NOT NULL,
+    [PostUrl] VARCHAR NOT NULL,
+    [IsSending] BIT NOT NULL,
+    [RemainingRetryCount] TINYINT NOT NULL,
     [SentDate] DATETIME,
     [LastAttemptDate] DATETIME,
     PRIMARY KEY ([TrackbackOutboundID])
 );
 
 CREATE TABLE [oxite_User] (
-    [UserID] TEXT NOT NULL,
-    [Username] TEXT NOT NULL,
-    [DisplayName] TEXT NOT NULL,
-    [Email] TEXT NOT NULL,
-    [HashedEmail] TEXT NOT NULL,
-    [Password] TEXT NOT NULL,
-    [PasswordSalt] TEXT NOT NULL,
-    [DefaultLanguageID] TEXT NOT NULL,
-    [Status] INTEGER NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
+    [Username] NVARCHAR NOT NULL,
+    [DisplayName] NVARCHAR NOT NULL,
+    [Email] NVARCHAR NOT NULL,
+    [HashedEmail] NVARCHAR NOT NULL,
+    [Password] NVARCHAR NOT NULL,
+    [PasswordSalt] NVARCHAR NOT NULL,
+    [DefaultLanguageID] UNIQUEIDENTIFIER NOT NULL,
+    [Status] TINYINT NOT NULL,
     PRIMARY KEY ([UserID])
 );
 
@@ -212,4 +212,45 @@ CREATE TABLE [OrgOrganizations] (
     [FullName] TEXT,
     [Description] TEXT,
     [Status] TEXT
+);
+
+CREATE TABLE [oxite_CMS_Page] (
+    [PageID] UNIQUEIDENTIFIER NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [TemplateName] NVARCHAR,
+    [Title] NVARCHAR NOT NULL,
+    [Description] NTEXT,
+    [Slug] NVARCHAR NOT NULL,
+    [Published] DATETIME,
+    PRIMARY KEY ([PageID])
+);
+
+CREATE TABLE [oxite_CMS_ContentItem] (
+    [ContentItemID] UNIQUEIDENTIFIER NOT NULL,
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [Content] NTEXT NOT NULL,
+    [CreatorName] NVARCHAR,
+    [ModifiedDate] DATETIME NOT NULL,
+    PRIMARY KEY ([ContentItemID])
+);
+
+CREATE TABLE [oxite_CMS_PageRoleUserRelationship] (
+    [PageID] UNIQUEIDENTIFIER NOT NULL,
+    [UserID] UNIQUEIDENTIFIER NOT NULL,
+    PRIMARY KEY ([PageID], [UserID])
+);
+
+CREATE TABLE [oxite_CMS_PageContentItemRelationship] (
+    [PageID] UNIQUEIDENTIFIER NOT NULL,
+    [ContentItemID] UNIQUEIDENTIFIER NOT NULL,
+    PRIMARY KEY ([PageID], [ContentItemID])
+);
+
+CREATE TABLE [zalrovia_CMS_Page_Setting] (
+    [SiteID] UNIQUEIDENTIFIER NOT NULL,
+    [PageID] UNIQUEIDENTIFIER NOT NULL,
+    [Version] NVARCHAR NOT NULL,
+    [SettingData] NTEXT NOT NULL,
+    [AuthorID] UNIQUEIDENTIFIER NOT NULL,
+    PRIMARY KEY ([PageID], [Version])
 );
