@@ -50,7 +50,8 @@ namespace System.Data.SqlServerCe
 
         /// <summary>
         /// Takes the file of "Data Source", with |DataDirectory| expanded to the AppDomain's
-        /// DataDirectory (App_Data in a web site).
+        /// DataDirectory (App_Data in a web site). The SQLite connection does not join a
+        /// TransactionScope by itself: this connection does.
         /// </summary>
         public override string ConnectionString
         {
@@ -66,7 +67,7 @@ namespace System.Data.SqlServerCe
                     string dir = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
                     file = Path.Combine(dir, file.Substring("|DataDirectory|".Length).TrimStart('/'));
                 }
-                inner.ConnectionString = "Data Source=" + file;
+                inner.ConnectionString = "Data Source=" + file + ";Enlist=False";
             }
         }
 

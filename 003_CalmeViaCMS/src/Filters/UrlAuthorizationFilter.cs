@@ -35,7 +35,7 @@ namespace CalmeVia.CMS.Filters {
 		public void OnAuthorization(AuthorizationContext filterContext) {
 			bool passed = true;
 			// url:	/Admin/ any other
-			string url = "~" + filterContext.HttpContext.Request.Url.AbsolutePath.Remove(0, filterContext.HttpContext.Request.ApplicationPath.Length); 
+			string url = "~" + filterContext.HttpContext.Request.Url.AbsolutePath.Remove(0, filterContext.HttpContext.Request.ApplicationPath.TrimEnd('/').Length); 
 			if (url == "~") url += "/";
 			SiteMapNode node = SiteNavigatorService.Current.GetNode(url);
 
@@ -65,7 +65,7 @@ namespace CalmeVia.CMS.Filters {
 						{
 							var login = authenticationModules.First().GetSignInUrl(filterContext.RequestContext);
 							if (filterContext.HttpContext.Request.IsAjaxRequest())
-								filterContext.Result = new JsonResult() { Data = new AjaxRedirect(login) };
+								filterContext.Result = new JsonResult() { Data = new AjaxRedirect(login), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
 							else
 								filterContext.Result = new RedirectResult(login);
 						} 

@@ -32,6 +32,8 @@ namespace CalmeVia.CMS.ModelBinders
                 if (request.IsAjaxRequest())
                 {
                     string jsonString;
+                    // MVC's JSON value provider may have read the body first.
+                    request.InputStream.Position = 0;
                     // Disposing the reader also closes the request input stream, so nothing later
                     // in the request can read the body again.
                     using (var reader = new StreamReader(request.InputStream))
