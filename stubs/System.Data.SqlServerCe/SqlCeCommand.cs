@@ -11,7 +11,8 @@ namespace System.Data.SqlServerCe
     /// <summary>
     /// Rewrites what SQLite lacks in LINQ to SQL's SQL: "SELECT TOP (n) ..." becomes
     /// "SELECT ... LIMIT n", the [dbo]. prefix goes and CONVERT(Int,@@IDENTITY) becomes
-    /// last_insert_rowid(). Guid values are stored as their text.
+    /// last_insert_rowid(). Guid and DateTime values are stored as their text, in one format, so
+    /// that they compare equal to what is stored.
     /// </summary>
     public sealed class SqlCeCommand : DbCommand
     {
@@ -87,6 +88,11 @@ namespace System.Data.SqlServerCe
                 {
                     parameter.DbType = DbType.String;
                     parameter.Value = parameter.Value.ToString();
+                }
+                else if (parameter.Value is DateTime)
+                {
+                    parameter.DbType = DbType.String;
+                    parameter.Value = ((DateTime)parameter.Value).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
                 }
             }
             return inner;

@@ -16,7 +16,8 @@ namespace CalmeVia.CMS.Repositories
     /// A site map of MvcSiteMapNodes read from an XML file (nested siteMapNode elements under a
     /// siteMap root) and written back by Save. Configured with siteMapFile, and aclModule (the
     /// type of an IMvcSiteMapAclModule) that decides, with securityTrimmingEnabled, which nodes a
-    /// user may see.
+    /// user may see. A node keeps its parent and children once asked for, so every change tells
+    /// the nodes it touches.
     /// </summary>
     public class XmlMvcSiteMapProvider : SiteMapProvider, IMvcSiteMapProvider
     {
@@ -127,6 +128,7 @@ namespace CalmeVia.CMS.Repositories
                 if (node == null || node == root)
                     return false;
                 children[parents[node]].Remove(node);
+                parents[node].ChildNodes = null;
                 Forget(node);
                 return true;
             }
@@ -151,9 +153,12 @@ namespace CalmeVia.CMS.Repositories
                 if (parent == null)
                     return false;
                 children[parents[source]].Remove(source);
+                parents[source].ChildNodes = null;
                 var siblings = children[parent];
                 siblings.Insert(position == NodeMovePosition.Inside ? siblings.Count : siblings.IndexOf(target) + (position == NodeMovePosition.After ? 1 : 0), source);
                 parents[source] = parent;
+                parent.ChildNodes = null;
+                source.ParentNode = parent;
                 return true;
             }
         }
@@ -225,6 +230,8 @@ namespace CalmeVia.CMS.Repositories
             {
                 parents[node] = parent;
                 children[parent].Add(node);
+                parent.ChildNodes = null;
+                node.ParentNode = parent;
             }
         }
 
