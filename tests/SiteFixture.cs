@@ -26,8 +26,7 @@ namespace Tests
             var start = new ProcessStartInfo("bash", "-c 'exec \"$0\" \"$1\" > \"$1/../" + Path.GetFileName(Root) + ".log\" 2>&1' \"" + repository + "/006_OxiteSite/serve\" \"" + Root + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port.ToString();
             server = Process.Start(start);
-            Cookies = new CookieContainer();
-            Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = Cookies }) { BaseAddress = new Uri("http://127.0.0.1:" + port + "/"), Timeout = TimeSpan.FromMinutes(3) };
+            Client = NewClient(new Uri("http://127.0.0.1:" + port + "/"));
             for (int i = 0; ; i++)
             {
                 try
@@ -46,7 +45,16 @@ namespace Tests
 
         public HttpClient Client { get; private set; }
 
-        public CookieContainer Cookies { get; private set; }
+        /// <summary>
+        /// A browser of its own, signed in through the sign-in page.
+        /// </summary>
+        public HttpClient SignIn(string user, string password)
+        {
+            var client = NewClient(Client.BaseAddress);
+            var form = new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("user", user), new System.Collections.Generic.KeyValuePair<string, string>("password", password) });
+            Assert.Equal(HttpStatusCode.Found, client.PostAsync("SignIn.aspx", form).Result.StatusCode);
+            return client;
+        }
 
         public HttpResponseMessage Get(string url, bool ajax = false)
         {
@@ -88,6 +96,11 @@ namespace Tests
             server.WaitForExit(20000);
             Directory.Delete(Root, true);
             File.Delete(Root + ".log");
+        }
+
+        private static HttpClient NewClient(Uri address)
+        {
+            return new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() }) { BaseAddress = address, Timeout = TimeSpan.FromMinutes(3) };
         }
 
         private static void Copy(string from, string to)

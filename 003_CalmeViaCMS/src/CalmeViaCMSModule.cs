@@ -74,7 +74,7 @@ namespace CalmeVia.CMS
             container.RegisterType<IPageService, PageService>()
                 .RegisterType<IContentItemService, ContentItemService>()
                 .RegisterType<IWidgetRepository, SqlServerWidgetRepository>()
-                .RegisterType<IAuthorizeService, AuthorizeService>(new InjectionConstructor(HostingEnvironment.MapPath("~/App_Data/Permissions.txt") ?? "Permissions.txt"));
+                .RegisterType<IAuthorizeService, AuthorizeService>(new InjectionConstructor(HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~/App_Data/Permissions.txt") : "Permissions.txt"));
         }
 
         public void ConfigureProvider(OxiteConfigurationSection config, OxiteDataProviderConfigurationElement dataProviderConfig, IUnityContainer container)
