@@ -76,34 +76,53 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Runs in an AppDomain of its own: a System.Web HttpContext made outside a web host
+        /// switches the domain's configuration to the web one.
+        /// </summary>
         [Fact]
         public void NodesAreTrimmedByRolesAndByTheAuthorizeAttributesOfTheirActions()
         {
-            string file = Path.GetTempFileName();
+            var domain = AppDomain.CreateDomain("acl", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                File.WriteAllText(file, "<siteMap><siteMapNode key='home' url='~/'><siteMapNode key='staff' url='~/staff' roles='Staff' /><siteMapNode key='secret' url='~/secret' controller='Secret' action='Index' /><siteMapNode key='reports' url='~/reports' controller='Reports' action='Index' /></siteMapNode></siteMap>");
-                var provider = CmsTests.Provider(file, typeof(DefaultMvcSiteMapAclModule).AssemblyQualifiedName);
-                AppDomain.CurrentDomain.SetData(".appVPath", "/");
-                RouteTable.Routes.Clear();
-                RouteTable.Routes.MapRoute("all", "{*path}");
-                ControllerBuilder.Current.SetControllerFactory(new Controllers());
-
-                Func<string, string[], string, bool> sees = (user, roles, key) =>
-                    provider.IsAccessibleToUser(Context(user, roles), provider.FindSiteMapNodeFromKey(key));
-                Assert.True(sees("bob", new[] { "Staff" }, "staff"));
-                Assert.False(sees("bob", new string[0], "staff"));
-                Assert.True(sees("bob", new[] { "Admin" }, "secret"));
-                Assert.False(sees("bob", new[] { "Staff" }, "secret"));
-                Assert.True(sees("ada", new string[0], "reports"));
-                Assert.False(sees("bob", new string[0], "reports"));
+                var checks = (Checks)domain.CreateInstanceAndUnwrap(typeof(Checks).Assembly.FullName, typeof(Checks).FullName);
+                Assert.Equal(new[] { true, false, true, false, true, false }, checks.Run());
             }
             finally
             {
-                File.Delete(file);
-                AppDomain.CurrentDomain.SetData(".appVPath", null);
-                RouteTable.Routes.Clear();
-                ControllerBuilder.Current.SetControllerFactory(new DefaultControllerFactory());
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public class Checks : MarshalByRefObject
+        {
+            public bool[] Run()
+            {
+                string file = Path.GetTempFileName();
+                try
+                {
+                    File.WriteAllText(file, "<siteMap><siteMapNode key='home' url='~/'><siteMapNode key='staff' url='~/staff' roles='Staff' /><siteMapNode key='secret' url='~/secret' controller='Secret' action='Index' /><siteMapNode key='reports' url='~/reports' controller='Reports' action='Index' /></siteMapNode></siteMap>");
+                    var provider = CmsTests.Provider(file, typeof(DefaultMvcSiteMapAclModule).AssemblyQualifiedName);
+                    AppDomain.CurrentDomain.SetData(".appVPath", "/");
+                    RouteTable.Routes.MapRoute("all", "{*path}");
+                    ControllerBuilder.Current.SetControllerFactory(new Controllers());
+                    Func<string, string[], string, bool> sees = (user, roles, key) =>
+                        provider.IsAccessibleToUser(Context(user, roles), provider.FindSiteMapNodeFromKey(key));
+                    return new[]
+                    {
+                        sees("bob", new[] { "Staff" }, "staff"),
+                        sees("bob", new string[0], "staff"),
+                        sees("bob", new[] { "Admin" }, "secret"),
+                        sees("bob", new[] { "Staff" }, "secret"),
+                        sees("ada", new string[0], "reports"),
+                        sees("bob", new string[0], "reports")
+                    };
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
 

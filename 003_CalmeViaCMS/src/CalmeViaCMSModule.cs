@@ -1,7 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Web;
-using System.Web.Hosting;
 using System.Web.Mvc;
 using System.Web.Routing;
 using CalmeVia.CMS.Filters;
@@ -74,7 +74,7 @@ namespace CalmeVia.CMS
             container.RegisterType<IPageService, PageService>()
                 .RegisterType<IContentItemService, ContentItemService>()
                 .RegisterType<IWidgetRepository, SqlServerWidgetRepository>()
-                .RegisterType<IAuthorizeService, AuthorizeService>(new InjectionConstructor(HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~/App_Data/Permissions.txt") : "Permissions.txt"));
+                .RegisterType<IAuthorizeService, AuthorizeService>(new InjectionConstructor(Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory") ?? "", "Permissions.txt")));
         }
 
         public void ConfigureProvider(OxiteConfigurationSection config, OxiteDataProviderConfigurationElement dataProviderConfig, IUnityContainer container)

@@ -32,7 +32,7 @@ namespace CalmeVia.CMS.Repositories
         public override void Initialize(string name, NameValueCollection attributes)
         {
             siteMapFile = attributes["siteMapFile"];
-            if (HostingEnvironment.IsHosted)
+            if (siteMapFile.StartsWith("~"))
                 siteMapFile = HostingEnvironment.MapPath(siteMapFile);
             if (!string.IsNullOrEmpty(attributes["aclModule"]))
                 aclModule = (IMvcSiteMapAclModule)Activator.CreateInstance(Type.GetType(attributes["aclModule"], true));
