@@ -73,11 +73,14 @@ namespace Tests
         }
 
         [Fact]
-        public void AProfileNamingAnUnknownWidgetTypeIsRefused()
+        public void AProfileNamingATypeThatIsNoWidgetIsRefusedOnReadAndKeepsItsWidgetOnWrite()
         {
-            string xml = new PageProfile { WidgetContainers = { new WidgetContainer("main") { Widgets = { new Widget("w1", "One") } } } }.ToXML()
-                .Replace(typeof(Widget).AssemblyQualifiedName, "System.String");
+            var profile = new PageProfile { WidgetContainers = { new WidgetContainer("main") { Widgets = { new Widget("w1", "One") } } } };
+            string xml = profile.ToXML().Replace(typeof(Widget).AssemblyQualifiedName, "System.String");
             Assert.IsType<XmlException>(Assert.Throws<InvalidOperationException>(() => PageProfile.FromXML(xml)).InnerException);
+
+            profile.WidgetContainers[0].Widgets[0].type = "System.String";
+            Assert.Equal("One", PageProfile.FromXML(profile.ToXML()).WidgetContainers[0].Widgets.Single().Title);
         }
 
         [Fact]

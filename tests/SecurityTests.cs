@@ -87,7 +87,7 @@ namespace Tests
             try
             {
                 var checks = (Checks)domain.CreateInstanceAndUnwrap(typeof(Checks).Assembly.FullName, typeof(Checks).FullName);
-                Assert.Equal(new[] { true, false, true, false, true, false }, checks.Run());
+                Assert.Equal(new[] { true, false, true, true, false, true, false }, checks.Run());
             }
             finally
             {
@@ -102,7 +102,7 @@ namespace Tests
                 string file = Path.GetTempFileName();
                 try
                 {
-                    File.WriteAllText(file, "<siteMap><siteMapNode key='home' url='~/'><siteMapNode key='staff' url='~/staff' roles='Staff' /><siteMapNode key='secret' url='~/secret' controller='Secret' action='Index' /><siteMapNode key='reports' url='~/reports' controller='Reports' action='Index' /></siteMapNode></siteMap>");
+                    File.WriteAllText(file, "<siteMap><siteMapNode key='home' url='~/'><siteMapNode key='staff' url='~/staff' roles='Staff' /><siteMapNode key='desk' url='~/desk' roles='Admin,Staff' /><siteMapNode key='secret' url='~/secret' controller='Secret' action='Index' /><siteMapNode key='reports' url='~/reports' controller='Reports' action='Index' /></siteMapNode></siteMap>");
                     var provider = CmsTests.Provider(file, typeof(DefaultMvcSiteMapAclModule).AssemblyQualifiedName);
                     AppDomain.CurrentDomain.SetData(".appVPath", "/");
                     RouteTable.Routes.MapRoute("all", "{*path}");
@@ -113,6 +113,7 @@ namespace Tests
                     {
                         sees("bob", new[] { "Staff" }, "staff"),
                         sees("bob", new string[0], "staff"),
+                        sees("bob", new[] { "Staff" }, "desk"),
                         sees("bob", new[] { "Admin" }, "secret"),
                         sees("bob", new[] { "Staff" }, "secret"),
                         sees("ada", new string[0], "reports"),

@@ -64,7 +64,7 @@ namespace CalmeVia.CMS {
 			if (requestContext != null) {
 				// 验证权限
 				if (mvcNode.Roles != null && mvcNode.Roles.Count > 0 && !mvcNode.Roles.Contains("*")) {
-					if (httpContext.User == null || mvcNode.Roles.OfType<string>().Any(role => role != "*" && !httpContext.User.IsInRole(role))) {
+					if (httpContext.User == null || !mvcNode.Roles.OfType<string>().Any(role => httpContext.User.IsInRole(role))) {
 						return false;
 					}
 				}
@@ -101,7 +101,7 @@ namespace CalmeVia.CMS {
 							authAttr.Users = attr.Users;
 
 							bool ret = authAttr.IsAuthorized(authoContext.HttpContext);
-							return ret;
+							if (!ret) return false;
 						} catch (Exception) {
 							return false;
 						}

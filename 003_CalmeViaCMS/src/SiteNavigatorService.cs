@@ -36,6 +36,7 @@ namespace CalmeVia.CMS
             {
                 _Name = navFamliyName;
                 provider = System.Web.SiteMap.Providers[navFamliyName];
+                if (provider == null) throw new ArgumentException(String.Format("No site map provider is named '{0}'.", navFamliyName));
             }
             // Registers this instance under its name, so a second construction with the same name
             // throws on the duplicate key; Create checks Items first to avoid that.
@@ -62,7 +63,7 @@ namespace CalmeVia.CMS
             {
                 if (_Default == null)
                 {
-                    _Default = new SiteNavigatorService(null);
+                    _Default = Create(null);
                 }
                 return _Default;
             }
@@ -88,9 +89,12 @@ namespace CalmeVia.CMS
 
         }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         static public SiteNavigatorService Create(string navFamilyName)
         {
-            SiteNavigatorService m = Items.ContainsKey(navFamilyName) ? Items[navFamilyName] : null;
+            // An empty name stands for the default provider, under whose name the constructor registers it.
+            string name = String.IsNullOrEmpty(navFamilyName) ? System.Web.SiteMap.Provider.Name : navFamilyName;
+            SiteNavigatorService m = Items.ContainsKey(name) ? Items[name] : null;
             if (m == null)
             {
                 m = new SiteNavigatorService(navFamilyName);

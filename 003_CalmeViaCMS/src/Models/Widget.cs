@@ -87,7 +87,7 @@ namespace CalmeVia.CMS.Models
 			{
 				// In design mode the div is marked as a drop area; children inherit this
 				// container's design and edit flags.
-				htmlHelper.Write(string.Format("<div id=\"{0}\" {1}>", Id, IsDesign ? "class=\"widget-place\"" : ""));
+				htmlHelper.Write(string.Format("<div id=\"{0}\" {1}>", htmlHelper.Encode(Id), IsDesign ? "class=\"widget-place\"" : ""));
 				foreach (Widget widget in Widgets)
 				{
 					widget.Render(htmlHelper, IsDesign, IsEdit);
@@ -155,11 +155,11 @@ namespace CalmeVia.CMS.Models
 			{
 				// When type names another class, a new instance of that class is written instead.
 				// Only five properties are copied, so IsDesign, IsEdit and any child widgets are
-				// dropped. An unresolvable type keeps the original widget.
+				// dropped. An unresolvable or non-widget type keeps the original widget.
 				if(!string.IsNullOrEmpty(w.type) && w.type!=w.GetType().AssemblyQualifiedName)
 				{
 					Type wType = Type.GetType(w.type, false, true);
-					Widget w1 = wType != null ? Activator.CreateInstance(wType) as Widget : null;
+					Widget w1 = wType != null && typeof(Widget).IsAssignableFrom(wType) ? Activator.CreateInstance(wType) as Widget : null;
 					if (w1 != null)
 					{
 						w1.Id = w.Id;
