@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>
     /// The site as a user meets it: a copy of the web root with a new database, served by
-    /// 006_OxiteSite/serve (nginx and fastcgi-mono-server4) on a free local port.
+    /// OxiteSite/serve (nginx and fastcgi-mono-server4) on a free local port.
     /// </summary>
     public sealed class SiteFixture : IDisposable
     {
@@ -21,9 +21,9 @@ namespace Tests
         {
             string repository = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
             Root = Path.Combine(Path.GetTempPath(), "oxite-site-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(repository, "006_OxiteSite/src"), Root);
+            Copy(Path.Combine(repository, "OxiteSite/src"), Root);
             int port = 20000 + new Random().Next(10000);
-            var start = new ProcessStartInfo("bash", "-c 'exec \"$0\" \"$1\" > \"$1/../" + Path.GetFileName(Root) + ".log\" 2>&1' \"" + repository + "/006_OxiteSite/serve\" \"" + Root + "\"") { UseShellExecute = false };
+            var start = new ProcessStartInfo("bash", "-c 'exec \"$0\" \"$1\" > \"$1/../" + Path.GetFileName(Root) + ".log\" 2>&1' \"" + repository + "/OxiteSite/serve\" \"" + Root + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port.ToString();
             server = Process.Start(start);
             Client = NewClient(new Uri("http://127.0.0.1:" + port + "/"));
