@@ -75,7 +75,7 @@ namespace CalmeVia.CMS {
 				// 如果不是二进制编码的类型，暂时 不指定权限。
 				if (controller is ControllerBase) {
 					ControllerContext controllerContext = new ControllerContext(requestContext, (ControllerBase)controller);
-					AuthorizationContext authoContext = new AuthorizationContext(controllerContext);
+					AuthorizationContext authorizationContext = new AuthorizationContext(controllerContext);
 
 					var authorizeAttributes = controller.GetType().GetCustomAttributes(typeof(AuthorizeAttribute), true);
 
@@ -100,8 +100,7 @@ namespace CalmeVia.CMS {
 							authAttr.Roles = attr.Roles;
 							authAttr.Users = attr.Users;
 
-							bool ret = authAttr.IsAuthorized(authoContext.HttpContext);
-							if (!ret) return false;
+							if (!authAttr.IsAuthorized(authorizationContext.HttpContext)) return false;
 						} catch (Exception) {
 							return false;
 						}

@@ -19,10 +19,10 @@ namespace CalmeVia.CMS
         {
             if (controllerContext.RouteData.Values.ContainsKey("pagePath"))
             {
-                string tmp = (controllerContext.RouteData.Values["pagePath"] as string);
+                string pagePath = (controllerContext.RouteData.Values["pagePath"] as string);
                 // A null pagePath maps to "~/", so the root node is returned.
-                if (tmp == null) { tmp = ""; }
-                string key = "~/" + tmp;
+                if (pagePath == null) { pagePath = ""; }
+                string key = "~/" + pagePath;
                 return SiteNavigatorService.Current.GetNode(key);
             }
             else return null;

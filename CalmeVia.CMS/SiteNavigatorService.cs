@@ -25,18 +25,18 @@ namespace CalmeVia.CMS
         /// An empty or null name falls back to the default site map provider and takes its name, so
         /// Default and Create with that provider's name share one entry.
         /// </summary>
-        private SiteNavigatorService(string navFamliyName)
+        private SiteNavigatorService(string navFamilyName)
         {
-            if (String.IsNullOrEmpty(navFamliyName))
+            if (String.IsNullOrEmpty(navFamilyName))
             {
                 provider = System.Web.SiteMap.Provider;
                 _Name = provider.Name;
             }
             else
             {
-                _Name = navFamliyName;
-                provider = System.Web.SiteMap.Providers[navFamliyName];
-                if (provider == null) throw new ArgumentException(String.Format("No site map provider is named '{0}'.", navFamliyName));
+                _Name = navFamilyName;
+                provider = System.Web.SiteMap.Providers[navFamilyName];
+                if (provider == null) throw new ArgumentException(String.Format("No site map provider is named '{0}'.", navFamilyName));
             }
             // Registers this instance under its name, so a second construction with the same name
             // throws on the duplicate key; Create checks Items first to avoid that.
@@ -75,12 +75,12 @@ namespace CalmeVia.CMS
             {
                 // Only the instance is kept in session; when none was set, every visitor falls
                 // back to the shared default provider.
-                SiteNavigatorService m = HttpContext.Current.Session["CalmeVia.SiteNavigator.Current"] as SiteNavigatorService;
-                if (m == null)
+                SiteNavigatorService navigator = HttpContext.Current.Session["CalmeVia.SiteNavigator.Current"] as SiteNavigatorService;
+                if (navigator == null)
                 {
-                    m = Default;
+                    navigator = Default;
                 }
-                return m;
+                return navigator;
             }
             set
             {
@@ -94,12 +94,12 @@ namespace CalmeVia.CMS
         {
             // An empty name stands for the default provider, under whose name the constructor registers it.
             string name = String.IsNullOrEmpty(navFamilyName) ? System.Web.SiteMap.Provider.Name : navFamilyName;
-            SiteNavigatorService m = Items.ContainsKey(name) ? Items[name] : null;
-            if (m == null)
+            SiteNavigatorService navigator = Items.ContainsKey(name) ? Items[name] : null;
+            if (navigator == null)
             {
-                m = new SiteNavigatorService(navFamilyName);
+                navigator = new SiteNavigatorService(navFamilyName);
             }
-            return m;
+            return navigator;
         }
 
 
@@ -183,7 +183,7 @@ namespace CalmeVia.CMS
         {
             if (provider.FindSiteMapNodeFromKey(key) != null)
             {
-                return new ValidationError("key", key, string.Format("已存在KEY值为“{0}”的节点！", (object)key));
+                return new ValidationError("key", key, string.Format("已存在KEY值为“{0}”的节点！", key));
             }
             return null;
         }

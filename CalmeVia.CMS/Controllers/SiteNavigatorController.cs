@@ -61,7 +61,7 @@ namespace CalmeVia.CMS.Controllers {
 		}
 
 		public void UpdateNodePageId(string nodeKey, string pageid) {
-			var node = SiteNavigatorService.Current.FindNode(nodeKey) as CalmeVia.CMS.Models.MvcSiteMapNode;
+			var node = SiteNavigatorService.Current.FindNode(nodeKey) as MvcSiteMapNode;
 			if (node != null) {
 				node.PageId = pageid;
 				SiteNavigatorService.Current.Save();

@@ -95,8 +95,7 @@ namespace CalmeVia.CMS.Controllers
         {
             if (page == null) return null;
             page.Profile.IsDesign = true;
-            var item = new OxiteViewModelItem<Page>(page);
-            return item;
+            return new OxiteViewModelItem<Page>(page);
         }
         /// <summary>
         /// 保存页面设计
@@ -226,10 +225,10 @@ namespace CalmeVia.CMS.Controllers
             base.OnResultExecuting(filterContext);
             if (filterContext.Result is ViewResult)
             {
-                var _actionMenuTemplate = "<li><a href=\"{0}\">设计</a></li>";
-                string actionMenu = string.Format(_actionMenuTemplate, Url.Action("ItemDesign") + "?" + PageMode.Design.ToString());
-                _actionMenuTemplate = "<li><a href=\"{0}\">编辑</a></li>";
-                actionMenu += string.Format(_actionMenuTemplate, Url.Action("ItemEdit")+"?"+ PageMode.Edit.ToString());
+                var actionMenuTemplate = "<li><a href=\"{0}\">设计</a></li>";
+                string actionMenu = string.Format(actionMenuTemplate, Url.Action("ItemDesign") + "?" + PageMode.Design.ToString());
+                actionMenuTemplate = "<li><a href=\"{0}\">编辑</a></li>";
+                actionMenu += string.Format(actionMenuTemplate, Url.Action("ItemEdit")+"?"+ PageMode.Edit.ToString());
 
                 ViewData.Add("ActionMenu", actionMenu);
             }

@@ -25,10 +25,10 @@ namespace CalmeVia.CMS.Extensions
         /// </summary>
         public static void WidgetContainer(this HtmlHelper htmlHelper, string widgetContainerId, string viewname)
         {
-            var pageVm = htmlHelper.ViewData.Model as OxiteViewModelItem<Page>;
-            if (pageVm != null && pageVm.Item != null)
+            var pageViewModel = htmlHelper.ViewData.Model as OxiteViewModelItem<Page>;
+            if (pageViewModel != null && pageViewModel.Item != null)
             {
-                htmlHelper.WidgetContainer(widgetContainerId, viewname, pageVm.Item);
+                htmlHelper.WidgetContainer(widgetContainerId, viewname, pageViewModel.Item);
             }
         }
 
@@ -50,25 +50,25 @@ namespace CalmeVia.CMS.Extensions
             if (page != null)
             {
                 // Container ids are matched exactly; if several share an id, the first one wins.
-                var wc = page.Profile.WidgetContainers.Where(w => w.Id == widgetContainerId).FirstOrDefault();
+                var widgetContainer = page.Profile.WidgetContainers.Where(w => w.Id == widgetContainerId).FirstOrDefault();
                 //如果控件容器不存在，则创建一个空的控件容器。
-                if (wc == null)
+                if (widgetContainer == null)
                 {
                     // A container missing from the profile is created empty and added to it, so
                     // rendering changes the profile held in memory.
-                    wc = new WidgetContainer(widgetContainerId);
-                    page.Profile.WidgetContainers.Add(wc);
+                    widgetContainer = new WidgetContainer(widgetContainerId);
+                    page.Profile.WidgetContainers.Add(widgetContainer);
                 }
 
                 // A non-empty view name renders the container through that skin partial; otherwise
                 // the container renders itself using the design and edit flags.
                 if (!string.IsNullOrEmpty(viewname))
                 {
-                    htmlHelper.RenderPartialFromSkin(viewname, wc);
+                    htmlHelper.RenderPartialFromSkin(viewname, widgetContainer);
                 }
                 else
                 {
-                    wc.Render(htmlHelper, page.Profile.IsDesign, page.IsEdit);
+                    widgetContainer.Render(htmlHelper, page.Profile.IsDesign, page.IsEdit);
                 }
             }
         }
@@ -93,12 +93,12 @@ namespace CalmeVia.CMS.Extensions
             helper.RenderMenu(viewname,SiteNavigatorService.Current, "~/");
         }
 
-        public static void RenderMenu(this HtmlHelper helper, string viewname, SiteNavigatorService service, string startWidthUrl)
+        public static void RenderMenu(this HtmlHelper helper, string viewname, SiteNavigatorService service, string startUrl)
         {
             // The node may be null when no node exists for the start URL, and the partial then
             // receives a null model.
             if (string.IsNullOrEmpty(viewname) || service == null) return;
-            var node = service.GetNode(startWidthUrl) as MvcSiteMapNode;
+            var node = service.GetNode(startUrl) as MvcSiteMapNode;
             helper.RenderPartialFromSkin(viewname, node);
         }
     }

@@ -41,10 +41,10 @@ namespace CalmeVia.CMS.ModelBinders
             }
             else if (controllerContext.RouteData.Values.ContainsKey("pagePath"))
             {
-                string tmp = (controllerContext.RouteData.Values["pagePath"] as string) ;
-                if (tmp == null) { tmp = ""; }
+                string pagePath = (controllerContext.RouteData.Values["pagePath"] as string) ;
+                if (pagePath == null) { pagePath = ""; }
                 // A missing pagePath becomes "~/", the site root node.
-                string key = "~/" + tmp;
+                string key = "~/" + pagePath;
                 MvcSiteMapNode node = SiteNavigatorService.Current.GetNode(key) as MvcSiteMapNode;
                 Page page = null;
                 
@@ -59,7 +59,7 @@ namespace CalmeVia.CMS.ModelBinders
                         PageInput input = null;
                         // The root node gets the welcome title; every other node gets the generic
                         // new-page title.
-                        if (string.IsNullOrEmpty(tmp))
+                        if (string.IsNullOrEmpty(pagePath))
                         {
                             input = new PageInput("","欢迎来到ECubeCMS！","",memberID, null);
                         }
@@ -68,10 +68,10 @@ namespace CalmeVia.CMS.ModelBinders
                             input = new PageInput("", "新页面", "", memberID, null);
                         }
 
-                        ModelResult<Page> ret = pageService.AddPage(input);
-                        node.PageId = ret.Item.ID.ToString();
+                        ModelResult<Page> result = pageService.AddPage(input);
+                        node.PageId = result.Item.ID.ToString();
                         SiteNavigatorService.Current.Save();
-                        return ret.Item;
+                        return result.Item;
                     }
                     else
                     {
@@ -95,7 +95,7 @@ namespace CalmeVia.CMS.ModelBinders
                 {
                     // With no site-map node, the raw path without "~/" is used to look the page
                     // up.
-                    page = pageService.GetPage(tmp);
+                    page = pageService.GetPage(pagePath);
                 }
 
                 return page;

@@ -40,8 +40,7 @@ namespace CalmeVia.CMS.ModelBinders
                     {
                         jsonString = reader.ReadToEnd();
                     }
-                    var result = PageProfile.FromJson(jsonString);
-                    return result;
+                    return PageProfile.FromJson(jsonString);
                 }
             }
 

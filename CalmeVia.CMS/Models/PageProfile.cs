@@ -45,8 +45,7 @@ namespace CalmeVia.CMS.Models
         public string ToJson()
         {
             var serializer = new JavaScriptSerializer();
-            var json = serializer.Serialize(this);
-            return json;
+            return serializer.Serialize(this);
         }
         /// <summary>
         /// 来自前台设计界面的输入
@@ -54,8 +53,7 @@ namespace CalmeVia.CMS.Models
         public static PageProfile FromJson(string json)
         {
             var serializer = new JavaScriptSerializer();
-            var pageProfile = serializer.Deserialize<PageProfile>(json);
-            return pageProfile;
+            return serializer.Deserialize<PageProfile>(json);
         }
         public string ToXML()
         {
@@ -63,8 +61,7 @@ namespace CalmeVia.CMS.Models
                 var serializer = new XmlSerializer(GetType());
                  IsDesign = false;
                 serializer.Serialize(stream, this);
-                var xml = Encoding.UTF8.GetString(stream.ToArray());
-                return xml;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
         }
         public static PageProfile FromXML(string xml)
@@ -74,8 +71,7 @@ namespace CalmeVia.CMS.Models
             try
             {
                 var serializer=new XmlSerializer(typeof(PageProfile));
-                var obj = serializer.Deserialize(stream) as PageProfile;
-                return obj;
+                return serializer.Deserialize(stream) as PageProfile;
             }
             finally
             {

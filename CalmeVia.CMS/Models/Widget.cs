@@ -134,8 +134,8 @@ namespace CalmeVia.CMS.Models
 							throw new XmlException(string.Format("Type '{0}' is not a widget type.", typeString));
 						}
 					}
-					XmlSerializer xs = new XmlSerializer(type);
-					Widgets.Add(xs.Deserialize(reader) as Widget);
+					XmlSerializer serializer = new XmlSerializer(type);
+					Widgets.Add(serializer.Deserialize(reader) as Widget);
 					reader.ReadEndElement();
 					// Skips whitespace so the loop test sees either the next wrapper or the
 					// container's end tag.
@@ -158,22 +158,22 @@ namespace CalmeVia.CMS.Models
 				// dropped. An unresolvable or non-widget type keeps the original widget.
 				if(!string.IsNullOrEmpty(w.type) && w.type!=w.GetType().AssemblyQualifiedName)
 				{
-					Type wType = Type.GetType(w.type, false, true);
-					Widget w1 = wType != null && typeof(Widget).IsAssignableFrom(wType) ? Activator.CreateInstance(wType) as Widget : null;
-					if (w1 != null)
+					Type widgetType = Type.GetType(w.type, false, true);
+					Widget typedWidget = widgetType != null && typeof(Widget).IsAssignableFrom(widgetType) ? Activator.CreateInstance(widgetType) as Widget : null;
+					if (typedWidget != null)
 					{
-						w1.Id = w.Id;
-						w1.Title = w.Title;
-						w1.ViewName = w.ViewName;
-						w1.Content = w.Content;
-						w1.Family = w.Family;
-						w = w1;
+						typedWidget.Id = w.Id;
+						typedWidget.Title = w.Title;
+						typedWidget.ViewName = w.ViewName;
+						typedWidget.Content = w.Content;
+						typedWidget.Family = w.Family;
+						w = typedWidget;
 					}
 				}
-				XmlSerializer xs = new XmlSerializer(w.GetType());
+				XmlSerializer serializer = new XmlSerializer(w.GetType());
 				writer.WriteStartElement("WidgetType");
 				writer.WriteAttributeString("type", w.GetType().AssemblyQualifiedName);
-				xs.Serialize(writer, w);
+				serializer.Serialize(writer, w);
 				writer.WriteEndElement();
 			});
 		}

@@ -8,11 +8,11 @@ namespace ZalroVia.Org.Controllers
 {
     public class OrganizationController : Controller
     {
-        private readonly IOrganizationService OrgService;
+        private readonly IOrganizationService orgService;
 
         public OrganizationController(IOrganizationService orgService)
         {
-            OrgService = orgService;
+            this.orgService = orgService;
         }
 
         /// <summary>
@@ -21,15 +21,15 @@ namespace ZalroVia.Org.Controllers
         /// </summary>
         public OxiteViewModelItem<IEnumerable<Organization>> Manage(string id)
         {
-            return new OxiteViewModelItem<IEnumerable<Organization>>(OrgService.GetOrganizations());
+            return new OxiteViewModelItem<IEnumerable<Organization>>(orgService.GetOrganizations());
         }
 
         public ActionResult Item(int id)
         {
             // Passes the id straight to the service. The partial view gets whatever the repository
             // returns for that id.
-            var ac = OrgService.GetOrganization(id);
-            return PartialView(ac);
+            var organization = orgService.GetOrganization(id);
+            return PartialView(organization);
         }
 
         [HttpPost]
